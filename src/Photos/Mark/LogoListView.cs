@@ -1,0 +1,21 @@
+using System.Drawing;
+
+namespace WelsaLin.Photos.Mark
+{
+    public class LogoItemListView
+    {
+        private string _name;
+        private Bitmap _image;
+
+        public LogoItemListView(string name, Bitmap image)
+        {
+            _name = name;
+            _image = image;
+        }
+
+        public override string ToString()
+        {
+            return _name;
+        }
+    }
+}

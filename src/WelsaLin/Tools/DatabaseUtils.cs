@@ -1,0 +1,10 @@
+namespace Belvidor.Tools
+{
+    public class DatabaseUtils
+    {
+        public DatabaseUtils()
+        {
+
+        }
+    }
+}

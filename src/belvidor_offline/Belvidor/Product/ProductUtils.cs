@@ -1,0 +1,43 @@
+using WelsaLin.Logger;
+using System.Collections.Generic;
+
+namespace Belvidor.Belvidor.Product
+{
+    public static class ProductUtils
+    {
+        public static string ListViewItemTemplate(ProductInterface product)
+        {
+            string text = string.Empty;
+            text += product.ProductBelvidor.BelvidorSymbol + " - " + product.ProductBelvidor.BelvidorName + " (" + product.ProductSize.Width.ToString("0.##") + " x " + product.ProductSize.LengthMax.ToString("0.##") + " # " + product.ProductProducer.ProducerSymbol + " " + product.ProductProducer.Producer.Mark + ")";
+            return text;
+        }
+
+        public static string ListViewItemTemplateLight(ProductInterface product)
+        {
+            string text = string.Empty;
+            text += product.ProductBelvidor.BelvidorSymbol + " (" + product.ProductSize.Width.ToString("0.##") + " x " + product.ProductSize.LengthMax.ToString("0.##") + " # " + product.ProductProducer.ProducerSymbol + ")";
+            return text;
+        }
+
+        public static string ListViewItemTemplateWithQuantity(ProductInterface product)
+        {
+            string text = string.Empty;
+            text += product.Quantity.ToString() + " szt | " + product.ProductBelvidor.BelvidorSymbol + " - " + product.ProductBelvidor.BelvidorName + " (" + product.ProductSize.Width.ToString("0.##") + " x " + product.ProductSize.LengthMax.ToString("0.##") + " # " + product.ProductProducer.ProducerSymbol + ")";
+            return text;
+        }
+
+        public static string ListViewTemplateProductSize(ProductInterface product)
+        {
+            string text = string.Empty;
+            text = text + product.ProductSize.Width + " x " + product.ProductSize.LengthMax;
+            return text;
+        }
+
+        public static IList<ProductInterface> LoadProducts(LoggerInterface _logger)
+        {
+            ProductDatabaseInterface _db = new ProductDatabase("localhost", 3306, "4987_app", "root", "", _logger);
+
+            return _db.getProducts();
+        }
+    }
+}

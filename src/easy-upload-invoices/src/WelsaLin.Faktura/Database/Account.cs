@@ -1,0 +1,12 @@
+namespace WelsaLin.EasyUploader.Database
+{
+    public class Account
+    {
+        public int ID;
+        public string LOGIN;
+
+        public Account()
+        {
+        }
+    }
+}

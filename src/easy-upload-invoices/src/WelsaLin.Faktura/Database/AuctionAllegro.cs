@@ -1,0 +1,7 @@
+namespace WelsaLin.EasyUploader.Database
+{
+    public class AuctionAllegro
+    {
+        public int ALL_SPRZ;
+    }
+}
