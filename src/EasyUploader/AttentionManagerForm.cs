@@ -10,13 +10,13 @@ namespace WelsaLin.EasyUploader
     {
         private LoggerInterface _logger;
         private DatabaseFacade _database;
-        private WelsaLin.EasyUploader.Database.DatabaseManager _dbManager;
+        private WelsaLin.EasyUploader.Database.DatabaseDriver _dbManager;
 
         public AttentionManagerForm(LoggerInterface logger, DatabaseFacade db)
         {
             this._logger = logger;
             this._database = db;
-            this._dbManager = new WelsaLin.EasyUploader.Database.DatabaseManager(this._logger);
+            this._dbManager = new WelsaLin.EasyUploader.Database.DatabaseDriver(this._logger);
 
             InitializeComponent();
         }
@@ -46,6 +46,28 @@ namespace WelsaLin.EasyUploader
 
         private void SetAttentionButton_Click(object sender, EventArgs e)
         {
+            Section section = (Section) this.SelectFromSectionComboBox.SelectedItem;
+            if (section == null)
+            {
+                MessageBox.Show("Wybierz zakładkę.", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            Section moveTo = this.MoveToSectionCheckBox.Checked ? (Section) this.MoveToSectionComboBox.SelectedItem : null;
+
+            int lp = 0;
+            this.DataGridView.Rows.Clear();
+            foreach (TRANSAKCJA transaction in this._database.getTransactions(section.id))
+            {
+                string currentUwagi = this._database.getUWAGI(transaction.ID);
+                string newUwagi = transaction.getGeneratedUWAGI(false);
+
+                this._database.SaveUWAGI(transaction.ID, newUwagi);
+                if (moveTo != null)
+                {
+                    this._database.MoveTransaction(transaction.ID, moveTo.id);
+                }
+                this.DataGridView.Rows.Add(++lp, currentUwagi, newUwagi, transaction.TYTUL_AUKCJI);
+            }
         }
     }
 }

@@ -171,11 +171,60 @@ namespace WelsaLin.Photos
             try
             {
                 checkComboBoxes();
+                if (string.IsNullOrEmpty(_sourcePath) || string.IsNullOrEmpty(_destinationPath))
+                {
+                    throw new Exception("Wybierz folder źródłowy i docelowy.");
+                }
+                DestinationImageListView.Clear();
+                foreach (ListViewItem item in SourceImageListView.Items)
+                {
+                    DestinationImageListView.Items.Add(markImage(item.Text));
+                }
             }
             catch(Exception ex)
             {
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+        private string markImage(string imagePath)
+        {
+            string symbol = getSymbol(imagePath);
+            Image image;
+            System.Drawing.Imaging.ImageFormat format;
+            using (Image source = Image.FromFile(imagePath))
+            {
+                image = new Bitmap(source);
+                format = source.RawFormat;
+            }
+            if (AddLogoBelvidorCheckBox.Checked)
+            {
+                image = new Merge(image, ((LogoItemListView)AddLogoBelvidorComboBox.SelectedItem).Image).merge();
+            }
+            if (AddLogoProducerCheckBox.Checked)
+            {
+                image = new Merge(image, ((LogoItemListView)AddLogoProducerComboBox.SelectedItem).Image).merge();
+            }
+            if (AddSymbolCheckBox.Checked)
+            {
+                using (Graphics graphics = Graphics.FromImage(image))
+                using (Font font = new Font(FontFamily.GenericSansSerif, image.Height / 10f, GraphicsUnit.Pixel))
+                using (Brush brush = new SolidBrush(((ColorItemListView)AddSymbolComboBox.SelectedItem).Color))
+                {
+                    graphics.DrawString(symbol, font, brush, image.Height / 20f, image.Height / 20f);
+                }
+            }
+            string destinationFolder = GroupToFoldersBySymbolCheckBox.Checked ? Path.Combine(_destinationPath, symbol) : _destinationPath;
+            Directory.CreateDirectory(destinationFolder);
+            string destinationPath = Path.Combine(destinationFolder, Path.GetFileName(imagePath));
+            image.Save(destinationPath, format);
+            image.Dispose();
+            return destinationPath;
+        }
+        private static string getSymbol(string imagePath)
+        {
+            string name = Path.GetFileNameWithoutExtension(imagePath);
+            int end = name.IndexOf('_');
+            return end < 0 ? name : name.Substring(0, end);
         }
         private void checkComboBoxes()
         {

@@ -17,8 +17,7 @@ namespace Belvidor.Belvidor.MakeOrder
 
         private void ImportOrder_Load(object sender, EventArgs e)
         {
-            string ConnectionString =
-                "SERVER=db.example;DATABASE=shop_orders;UID=shop_user;PASSWORD=<password>;";
+            string ConnectionString = Properties.Settings.Default.ShopOrdersConnectionString;
             MySqlConnection db = new MySqlConnection(ConnectionString);
             try
             {

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using WelsaLin.EasyUploader.Invoices;
+using WelsaLin.Fakt.Invoices;
 using System.Resources;
 
 namespace WelsaLin.EasyUploader
@@ -190,7 +191,15 @@ namespace WelsaLin.EasyUploader
 
         private void ExportFaktXML()
         {
-            IList<FaktFakturaAdapter> faktury = GetFaktFaktury();            
+            IList<FaktFakturaAdapter> faktury = GetFaktFaktury();
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.Filter = "Fakt (*.xml)|*.xml";
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    FaktXmlWriter.Write(faktury, dialog.FileName);
+                }
+            }
         }
 
         IList<FaktFakturaAdapter> GetFaktFaktury()

@@ -1,3 +1,5 @@
+using System.Drawing;
+
 namespace WelsaLin.Photos.Mark
 {
     public class ColorItemListView
@@ -9,6 +11,14 @@ namespace WelsaLin.Photos.Mark
         {
             _text = text;
             _value = value;
+        }
+
+        public Color Color
+        {
+            get
+            {
+                return Color.FromName(_value);
+            }
         }
 
         public override string ToString()

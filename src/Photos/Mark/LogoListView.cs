@@ -13,6 +13,14 @@ namespace WelsaLin.Photos.Mark
             _image = image;
         }
 
+        public Bitmap Image
+        {
+            get
+            {
+                return _image;
+            }
+        }
+
         public override string ToString()
         {
             return _name;

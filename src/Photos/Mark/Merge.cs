@@ -19,7 +19,12 @@ namespace WelsaLin.Photos.Mark
             {
                 return null;
             }
-            return null;
+            System.Drawing.Bitmap merged = new System.Drawing.Bitmap(image1 ?? _image1);
+            using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(merged))
+            {
+                graphics.DrawImage(image2 ?? _image2, 0, 0, merged.Width, merged.Height);
+            }
+            return merged;
         }
     }
 }

@@ -64,7 +64,7 @@ namespace Belvidor.Belvidor.MakeOrder
         {
             if(_db == null)
             {
-                _db = new ProductDatabase("mysql.example", 3306, "<DB_NAME>", "<DB_USER>", "<DB_PASSWORD>", _logger);
+                _db = new ProductDatabase(Properties.Settings.Default.ProductDatabaseHost, 3306, Properties.Settings.Default.ProductDatabaseName, Properties.Settings.Default.ProductDatabaseUser, Properties.Settings.Default.ProductDatabasePassword, _logger);
             }
         }
 

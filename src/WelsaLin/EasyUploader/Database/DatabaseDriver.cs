@@ -283,6 +283,76 @@ namespace WelsaLin.EasyUploader.Database
             }
             disconect("SaveAuctions");
         }
+        public IList<TRANSAKCJA> getTransactions(int sectionId)
+        {
+            IList<TRANSAKCJA> transactions = new List<TRANSAKCJA>();
+            try
+            {
+                connect("getTransactions");
+
+                FbCommand blockQuery = new FbCommand("SELECT * FROM TRANSAKCJE WHERE ID_SEKCJA = @id ORDER BY ID", sqlDriver);
+                blockQuery.Parameters.AddWithValue("@id", sectionId);
+                DbDataReader reader = blockQuery.ExecuteReader();
+
+                while (reader.Read())
+                {
+                    transactions.Add(getFilledTRANSAKCJA(reader));
+                }
+            }
+            catch (Exception ex)
+            {
+                _logger.Log(LogLevel.ERROR, ex.Message + ex.StackTrace);
+            }
+            disconect("getTransactions");
+            return transactions;
+        }
+
+        public string getUWAGI(int transactionId)
+        {
+            string uwagi = string.Empty;
+            try
+            {
+                connect("getUWAGI");
+
+                FbCommand blockQuery = new FbCommand("SELECT UWAGI FROM TRANS_WIADOM WHERE ID_TRANS = @id", sqlDriver);
+                blockQuery.Parameters.AddWithValue("@id", transactionId);
+                DbDataReader reader = blockQuery.ExecuteReader();
+
+                while (reader.Read())
+                {
+                    uwagi = reader["UWAGI"].ToString();
+                }
+            }
+            catch (Exception ex)
+            {
+                _logger.Log(LogLevel.ERROR, ex.Message + ex.StackTrace);
+            }
+            disconect("getUWAGI");
+            return uwagi;
+        }
+
+        public void SaveUWAGI(int transactionId, string uwagi)
+        {
+            connect("SaveUWAGI");
+            var updateCommand = (FbCommand)sqlDriver.CreateCommand();
+            updateCommand.CommandText = "UPDATE OR INSERT INTO TRANS_WIADOM (ID_TRANS, UWAGI) VALUES (@id, @uwagi) MATCHING (ID_TRANS)";
+            updateCommand.Parameters.AddWithValue("@id", transactionId);
+            updateCommand.Parameters.AddWithValue("@uwagi", uwagi);
+            updateCommand.ExecuteNonQuery();
+            disconect("SaveUWAGI");
+        }
+
+        public void MoveTransaction(int transactionId, int sectionId)
+        {
+            connect("MoveTransaction");
+            var updateCommand = (FbCommand)sqlDriver.CreateCommand();
+            updateCommand.CommandText = "UPDATE TRANSAKCJE SET ID_SEKCJA = @section WHERE ID = @id";
+            updateCommand.Parameters.AddWithValue("@section", sectionId);
+            updateCommand.Parameters.AddWithValue("@id", transactionId);
+            updateCommand.ExecuteNonQuery();
+            disconect("MoveTransaction");
+        }
+
         #region Connection
 
         public void connect(string opener)

@@ -35,7 +35,7 @@ namespace Belvidor.Belvidor.Product
 
         public static IList<ProductInterface> LoadProducts(LoggerInterface _logger)
         {
-            ProductDatabaseInterface _db = new ProductDatabase("localhost", 3306, "4987_app", "root", "", _logger);
+            ProductDatabaseInterface _db = new ProductDatabase(Properties.Settings.Default.ProductDatabaseHost, 3306, Properties.Settings.Default.ProductDatabaseName, Properties.Settings.Default.ProductDatabaseUser, Properties.Settings.Default.ProductDatabasePassword, _logger);
 
             return _db.getProducts();
         }

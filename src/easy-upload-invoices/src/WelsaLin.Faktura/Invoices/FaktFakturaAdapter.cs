@@ -142,6 +142,191 @@ namespace WelsaLin.EasyUploader.Invoices
             return decimal.Parse(_invoice.paid.ToString("n4"));
         }
 
+        public string GetKontrahentRachBank()
+        {
+            return _invoice.customerBankAccount;
+        }
+
+        public int GetSumyDok()
+        {
+            return 0;
+        }
+
+        public int GetRejestr()
+        {
+            return 0;
+        }
+
+        public int GetNumer_konta()
+        {
+            return 0;
+        }
+
+        public decimal GetKurs_waluty()
+        {
+            return 0;
+        }
+
+        public string GetNazwa_waluty()
+        {
+            return "";
+        }
+
+        public string GetTabela_walut()
+        {
+            return "";
+        }
+
+        public string GetData_tabeli()
+        {
+            return "";
+        }
+
+        public string GetPodpis()
+        {
+            return "";
+        }
+
+        public void addPozycja(IPozycja pozycja)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetPozycje(IList<IPozycja> pozycje)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetKontrahent(string kontrahent)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetKontrahentNIP(string kontrahentNIP)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetKontrahentNIPEURO(string kontrahentNIPEURO)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetKontrahentAdres(string kontrahentAdres)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetKontrahentKontoFk(string kontrahentKontoFk)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetKontrahentRachBank(string kontrahentRachBank)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetKontrahentGrupaId(int kontrahentGrupaId)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetNumer(string numer)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetTyp(int typ)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetData_wyst(string data_wyst)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetData_sprzed(string data_sprzed)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetData_vat(string data_vat)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetTermin(int termin)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetZaplata(decimal zaplata)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetNetto(decimal netto)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetVat(decimal vat)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetSumyDok(int sumyDok)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetUwagi(string uwagi)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetRejestr(int rejestr)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetTyp_platn(int typ_platn)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetNumer_konta(int numer_konta)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetKurs_waluty(decimal kurs_waluty)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetNazwa_waluty(string nazwa_waluty)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetTabela_walut(string tabela_walut)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetData_tabeli(string data_tabeli)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void SetPodpis(string podpis)
+        {
+            throw new NotSupportedException();
+        }
+
         private static string Part(string text, int start, int length)
         {
             if (text == null || start >= text.Length)

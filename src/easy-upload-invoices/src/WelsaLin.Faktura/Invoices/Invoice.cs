@@ -48,9 +48,9 @@ namespace WelsaLin.EasyUploader.Invoices
 
             foreach (Product p in _products)
             {
-                _totalBrutto += p.bruttoValue;
-                _totalNetto += p.nettoValue;
-                _totalVat += p.vatValue;
+                _totalBrutto += p.totalBruttoValue;
+                _totalNetto += p.totalNettoValue;
+                _totalVat += p.totalVatValue;
             }
         }
 

@@ -1,0 +1,8 @@
+namespace Belvidor.Belvidor.Product
+{
+    public enum UnitOfProduct
+    {
+        inMetres,
+        inPieces
+    }
+}

@@ -1,0 +1,8 @@
+namespace Belvidor.Belvidor.MakeOrder
+{
+    public enum ActualState
+    {
+        SelectingVariant,
+        SelectingQuantity
+    }
+}

@@ -1,0 +1,6 @@
+namespace Belvidor.Belvidor.ProductOld
+{
+    public interface ProductInterface
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace Belvidor.Belvidor.ProductOld
+{
+    public enum UnitOfProduct
+    {
+        inMetres,
+        inPiece
+    }
+}

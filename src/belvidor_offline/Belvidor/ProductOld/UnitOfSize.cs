@@ -1,0 +1,9 @@
+namespace Belvidor.Belvidor.ProductOld
+{
+    public enum UnitOfSize
+    {
+        mm,
+        cm,
+        m
+    }
+}
