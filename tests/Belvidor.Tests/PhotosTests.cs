@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using WelsaLin.Photos;
+using WelsaLin.Photos.Mark;
+using Xunit;
+
+namespace Belvidor.Tests
+{
+    public class PhotosTests
+    {
+        private static string Folder()
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belvidor-photos-" + Guid.NewGuid().ToString("N"))).FullName;
+        }
+
+        private static Bitmap Filled(int width, int height, Color color)
+        {
+            var bitmap = new Bitmap(width, height);
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                graphics.Clear(color);
+            }
+            return bitmap;
+        }
+
+        private static void ChooseFolder(PhotosMark form, string button, string folder)
+        {
+            Ui.Answering(() => Ui.Call(form, button), dialog =>
+            {
+                Ui.Get<FolderBrowserDialog>(form, "FolderBrowserDialog").SelectedPath = folder;
+                dialog.DialogResult = DialogResult.Cancel;
+            });
+        }
+
+        [Fact]
+        public void MarkSavesEachListedPhotoWithItsSymbolInTheChosenColourGroupedBySymbol()
+        {
+            string source = Folder(), destination = Folder();
+            using (Bitmap photo = Filled(300, 200, Color.Gray))
+            {
+                photo.Save(Path.Combine(source, "200-2525_1.png"), ImageFormat.Png);
+                photo.Save(Path.Combine(source, "300-1000.jpg"), ImageFormat.Jpeg);
+            }
+            var form = new PhotosMark();
+            form.Show();
+            ChooseFolder(form, "SourceFolderButton_Click", source);
+            ChooseFolder(form, "DestinationFolderButton_Click", destination);
+            Ui.Get<CheckBox>(form, "AddLogoBelvidorCheckBox").Checked = true;
+            Ui.Get<CheckBox>(form, "AddLogoProducerCheckBox").Checked = true;
+            Ui.Get<CheckBox>(form, "AddSymbolCheckBox").Checked = true;
+            Ui.Get<ComboBox>(form, "AddSymbolComboBox").SelectedIndex = 1;
+            Ui.Get<CheckBox>(form, "GroupToFoldersBySymbolCheckBox").Checked = true;
+
+            Ui.Call(form, "MarkActionButton_Click");
+
+            string marked = Path.Combine(destination, "200-2525", "200-2525_1.png");
+            Assert.Equal(new[] { marked, Path.Combine(destination, "300-1000", "300-1000.jpg") },
+                Ui.Get<ListView>(form, "DestinationImageListView").Items.Cast<ListViewItem>().Select(item => item.Text).OrderBy(text => text));
+            using (var image = new Bitmap(marked))
+            {
+                Assert.Equal(new Size(300, 200), image.Size);
+                int white = 0;
+                for (int x = 0; x < 150; x++)
+                    for (int y = 0; y < 50; y++)
+                        if (image.GetPixel(x, y).GetBrightness() > 0.9f) white++;
+                Assert.True(white > 20, "symbol pixels in white: " + white);
+                Assert.Equal(Color.Gray.ToArgb(), image.GetPixel(299, 199).ToArgb());
+            }
+            Directory.Delete(source, true);
+            Directory.Delete(destination, true);
+        }
+
+        [Fact]
+        public void MergeDrawsTheSecondImageStretchedOverANewCopyOfTheFirstAndNeedsBoth()
+        {
+            Bitmap photo = Filled(100, 50, Color.White);
+            Bitmap logo = Filled(10, 10, Color.Red);
+
+            Assert.Null(new Merge().merge());
+            Assert.Null(new Merge(photo).merge());
+            var merged = (Bitmap)new Merge(photo).merge(null, logo);
+
+            Assert.Equal(new Size(100, 50), merged.Size);
+            Assert.Equal(Color.Red.ToArgb(), merged.GetPixel(80, 40).ToArgb());
+            Assert.Equal(Color.White.ToArgb(), photo.GetPixel(80, 40).ToArgb());
+        }
+
+        [Fact]
+        public void MarkSaysWhatIsMissingBeforeWritingAnything()
+        {
+            var form = new PhotosMark();
+            form.Show();
+
+            IList<string> messages = Ui.Answering(() =>
+            {
+                Ui.Call(form, "MarkActionButton_Click");
+                Ui.Get<CheckBox>(form, "AddLogoProducerCheckBox").Checked = true;
+                Ui.Get<ComboBox>(form, "AddLogoProducerComboBox").SelectedIndex = -1;
+                Ui.Call(form, "MarkActionButton_Click");
+            });
+
+            Assert.Equal(new[] { "Wybierz folder źródłowy i docelowy.", "Wybierz logo producenta." }, messages);
+        }
+    }
+}
