@@ -21,6 +21,8 @@ namespace Belvidor
         static int Main(string[] args)
         {
             LoggerStringArray logger = new LoggerStringArray();
+            // as Windows does, an error in a window is shown and the window stays
+            Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             try
             {
                 return Run(args.Length > 0 ? args[0] : "orders", args.Length > 1 ? args[1] : null, logger);
