@@ -104,7 +104,7 @@ namespace Belvidor.Tests
         /// </summary>
         public static void ProductDatabase(string rows)
         {
-            Properties.Settings.Default.ProductDatabaseName = "belvidor_test";
+            Properties.Settings.Default["ProductDatabaseName"] = "belvidor_test";
             MySql("DROP DATABASE IF EXISTS belvidor_test; CREATE DATABASE belvidor_test CHARACTER SET utf8mb4; USE belvidor_test;"
                 + File.ReadAllText(Repository("sql/products.sql")) + rows);
         }

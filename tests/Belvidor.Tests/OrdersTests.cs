@@ -133,6 +133,9 @@ INSERT INTO products_ixdaza (ixdaza_index, producer_symbol) VALUES (501, '11.123
             });
             Properties.Settings.Default.Reload();
             Assert.True(Properties.Settings.Default.MakeOrderForm_UseNumbersAsValuesInListView);
+            Assert.Equal(new[] { "localhost", "4987_app", "root", "", "SERVER=localhost;DATABASE=shop_orders;UID=shop_user;PASSWORD=shop_password;" },
+                new[] { Properties.Settings.Default.ProductDatabaseHost, Properties.Settings.Default.ProductDatabaseName, Properties.Settings.Default.ProductDatabaseUser,
+                    Properties.Settings.Default.ProductDatabasePassword, Properties.Settings.Default.ShopOrdersConnectionString });
 
             PressKey(form, 0, Keys.D3);
             Assert.Empty(Texts(form, "ProductsOrderListView"));
@@ -174,7 +177,7 @@ INSERT INTO products_ixdaza (ixdaza_index, producer_symbol) VALUES (501, '11.123
         [Fact]
         public void UnreachableDatabaseIsLoggedAndTheWindowStays()
         {
-            Properties.Settings.Default.ProductDatabaseName = "belvidor_missing";
+            Properties.Settings.Default["ProductDatabaseName"] = "belvidor_missing";
 
             MakeOrderForm form = LoadedForm();
 

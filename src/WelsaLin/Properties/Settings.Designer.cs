@@ -62,64 +62,49 @@ namespace Belvidor.Properties {
         }
 
         // Product database
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("localhost")]
         public string ProductDatabaseHost {
             get {
                 return ((string)(this["ProductDatabaseHost"]));
             }
-            set {
-                this["ProductDatabaseHost"] = value;
-            }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("4987_app")]
         public string ProductDatabaseName {
             get {
                 return ((string)(this["ProductDatabaseName"]));
             }
-            set {
-                this["ProductDatabaseName"] = value;
-            }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("root")]
         public string ProductDatabaseUser {
             get {
                 return ((string)(this["ProductDatabaseUser"]));
             }
-            set {
-                this["ProductDatabaseUser"] = value;
-            }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string ProductDatabasePassword {
             get {
                 return ((string)(this["ProductDatabasePassword"]));
             }
-            set {
-                this["ProductDatabasePassword"] = value;
-            }
         }
 
         // Shop orders
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("SERVER=localhost;DATABASE=shop_orders;UID=shop_user;PASSWORD=shop_password;")]
         public string ShopOrdersConnectionString {
             get {
                 return ((string)(this["ShopOrdersConnectionString"]));
-            }
-            set {
-                this["ShopOrdersConnectionString"] = value;
             }
         }
 
