@@ -77,7 +77,7 @@ namespace Belvidor.Tests
             faktura.addPozycja(Line(10m, 1m, 8));
 
             Assert.Equal(2, faktura.GetPozycje().Count);
-            Assert.Equal(154m + 9.2m, faktura.GetNetto());
+            Assert.Equal(200m + 10m, faktura.GetNetto());
             Assert.Equal(46m + 0.8m, faktura.GetVat());
         }
 

@@ -64,11 +64,10 @@ namespace WelsaLin.EasyUploader
 
         private bool GetInvoices()
         {
-            Month selectedMonth = (Month)MonthComboBox.SelectedItem;
-            int selectedYear = Int32.Parse(YearComboBox.SelectedItem.ToString());
-
             if (DoesDateIsCorrect())
             {
+                Month selectedMonth = (Month)MonthComboBox.SelectedItem;
+                int selectedYear = Int32.Parse(YearComboBox.SelectedItem.ToString());
                _invoices = _database.getInvoices(MonthNumeric(selectedMonth), selectedYear);
                 return true;
             }
@@ -96,6 +95,8 @@ namespace WelsaLin.EasyUploader
 
         private bool DoesDateIsCorrect()
         {
+            if (MonthComboBox.SelectedItem == null || YearComboBox.SelectedItem == null)
+                return false;
             Month selectedMonth = (Month)MonthComboBox.SelectedItem;
             int selectedYear = Int32.Parse(YearComboBox.SelectedItem.ToString());
 

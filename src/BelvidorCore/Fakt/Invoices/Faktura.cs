@@ -40,7 +40,7 @@ namespace WelsaLin.Fakt.Invoices
 
         private void PrzeliczPoDodaniuPozycji(IPozycja ostatniaPozycja)
         {
-            _netto += ostatniaPozycja.GetCena() * ostatniaPozycja.GetIlosc() * (100-ostatniaPozycja.GetStawkaVat()) / 100;
+            _netto += ostatniaPozycja.GetCena() * ostatniaPozycja.GetIlosc();
             _vat += ostatniaPozycja.GetCena() * ostatniaPozycja.GetIlosc() * ostatniaPozycja.GetStawkaVat() / 100;
         }
 

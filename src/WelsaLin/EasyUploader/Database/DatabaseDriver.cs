@@ -69,7 +69,7 @@ namespace WelsaLin.EasyUploader.Database
                     var converter = new InvoiceDatabaseConverter(zestFaktury, _logger);
                     Invoice invoice = converter.getInvoice();
 
-                    invoices.Add(invoice);
+                    if (invoice != null) invoices.Add(invoice);
                 }
             }
             catch (Exception ex)

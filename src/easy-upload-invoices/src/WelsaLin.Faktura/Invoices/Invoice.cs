@@ -74,6 +74,7 @@ namespace WelsaLin.EasyUploader.Invoices
         public void setProducts(IList<Product> products)
         {
             _products = products;
+            calculate();
         }
 
         public IList<Product> getProducts()

@@ -25,6 +25,7 @@ namespace WelsaLin.EasyUploader.Invoices
             catch (Exception ex)
             {
                 _logger.Log(LogLevel.ERROR, ex.Message + ex.StackTrace);
+                _invoice = null;
             }
         }
 
@@ -80,6 +81,7 @@ namespace WelsaLin.EasyUploader.Invoices
             catch(Exception ex)
             {
                 _logger.Log(LogLevel.ERROR, ex.Message + ex.StackTrace);
+                throw;
             }
             
             return product;
@@ -106,7 +108,7 @@ namespace WelsaLin.EasyUploader.Invoices
             DateTime convertedDate;
             try
             {
-                DateTime.TryParseExact(date, getRegex(date), CultureInfo.InvariantCulture, DateTimeStyles.None, out convertedDate);
+                convertedDate = DateTime.ParseExact(date, getRegex(date), CultureInfo.InvariantCulture, DateTimeStyles.None);
             }
             catch(Exception ex)
             {

@@ -29,8 +29,8 @@ namespace WelsaLin.EasyUploader.Invoices
             {
                 throw new ArgumentNullException("Set brutto prices and pieces before calculate.");
             }
-            totalVatValue = totalBruttoValue * vatRate / 100;
-            vatValue = bruttoValue * vatRate / 100;
+            totalVatValue = totalBruttoValue * vatRate / (100 + vatRate);
+            vatValue = bruttoValue * vatRate / (100 + vatRate);
         }
 
         public void calculateNetto()
@@ -39,8 +39,8 @@ namespace WelsaLin.EasyUploader.Invoices
             {
                 throw new ArgumentNullException("Set brutto prices and pieces before calculate.");
             }
-            totalNettoValue = totalBruttoValue * (100 - vatRate) / 100;
-            nettoValue = bruttoValue * (100 - vatRate) / 100;
+            totalNettoValue = totalBruttoValue * 100 / (100 + vatRate);
+            nettoValue = bruttoValue * 100 / (100 + vatRate);
         }
 
         private bool DoesSetPieces()
