@@ -116,5 +116,13 @@ namespace Belvidor.Tests
             var foil = new Old.ProductFoil { Symbol = "200-2525", Name = "", Width = 45, LengthMax = 15, SizeUnit = "m", Quantity = 2 };
             Assert.Equal("200-2525 (2 200-2525: 45 m x 15 m)", foil.ToString());
         }
+
+        [Fact]
+        public void VatIsTakenOutOfTheGrossPrice()
+        {
+            var product = new Old.Product { PriceNetto = 100m, PriceBrutto = 123m, VATPercent = 23, Quantity = 2 };
+            Assert.Equal(46m, product.ValueVAT);
+            Assert.Equal(246m, product.ValueBrutto);
+        }
     }
 }

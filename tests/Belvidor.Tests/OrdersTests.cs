@@ -142,11 +142,11 @@ INSERT INTO products_ixdaza (ixdaza_index, producer_symbol) VALUES (501, '11.123
         }
 
         [Fact]
-        public void ImportAddsTheOpenShopOrdersProductsMatchedByProducerSymbol()
+        public void ImportAddsTheOpenShopOrdersProductsMatchedByTheWholeProducerSymbolAndNothingWithoutAChosenOrder()
         {
             Servers.MySql("DROP DATABASE IF EXISTS shop_orders;" + File.ReadAllText(Servers.Repository("stubs/shop_orders.sql"))
                 + "INSERT INTO orders VALUES (1, '2026-12-01 10:00', 'Kowalski', 0), (2, '2026-11-01 10:00', 'Zrealizowane', 1);"
-                + "INSERT INTO w_assign VALUES (1, '200-2525'), (2, '11.1234'), (3, '999-9999');"
+                + "INSERT INTO w_assign VALUES (1, '200-2525'), (2, '11.1234'), (3, '200-25');"
                 + "INSERT INTO orders_assign VALUES (1, 1, 3), (1, 2, 1), (1, 3, 2), (2, 1, 5);");
             MakeOrderForm form = LoadedForm();
             var offered = new List<string>();
@@ -162,6 +162,9 @@ INSERT INTO products_ixdaza (ixdaza_index, producer_symbol) VALUES (501, '11.123
             Assert.Single(offered);
             Assert.EndsWith("Kowalski", offered[0]);
             Assert.Equal(new[] { "3 szt | B-100 - Okleina dąb (45 x 15 # 200-2525)", "1 szt | B-300 - Folia mleczna (45 x 15 # 11.1234)" }, Texts(form, "ProductsOrderListView"));
+
+            IList<string> messages = Ui.Answering(() => Ui.Call(form, "ImportOrderFromWebsiteToolStripMenuItem_Click"), dialog => Ui.Get<Button>(dialog, "OkButton").PerformClick());
+            Assert.Equal(new[] { "Brak produktów w zamówieniu." }, messages);
         }
 
         [Fact]
@@ -203,6 +206,16 @@ INSERT INTO products_ixdaza (ixdaza_index, producer_symbol) VALUES (501, '11.123
                 Assert.Equal("1 szt | B-300", copies.Items[0].Text);
                 Assert.NotSame(item, copies.Items[0]);
             }
+
+            // a job that fails (no page to log in on) ends the run and gives the sender back
+            var sender = new Button();
+            var order = new Belvidor.Ixdaza.IxdazaOrder(_logger, new WebBrowser(), new List<ProductInterface>(), new ListView(), new List<ProductIxdazaUtilInterface>(), new Label(), sender);
+            order.AddJobsToQueue(new[] { Belvidor.Ixdaza.Order.TasksEnum.VisitHomePage, Belvidor.Ixdaza.Order.TasksEnum.LogIn, Belvidor.Ixdaza.Order.TasksEnum.Done });
+            order.Run();
+            Assert.False(sender.Enabled);
+            Assert.Single(Ui.Answering(() => Ui.Call(order, "DoNextJob_DocumentCompleted", null, null)));
+            Assert.True(sender.Enabled);
+            Assert.True(order.DoneJobs());
         }
     }
 }

@@ -121,7 +121,8 @@ namespace Belvidor.Belvidor.MakeOrder
 
         private void OkButton_Click(object sender, EventArgs e)
         {
-            orderProducts = LoadProductsDorriVoPl();
+            if (OrdersComboBox.SelectedItem != null)
+                orderProducts = LoadProductsDorriVoPl();
         }
 
     }

@@ -122,6 +122,7 @@ namespace Belvidor.Belvidor.Ixdaza
                 _logger.Log(LogLevel.ERROR, e.Message + " " + e.InnerException.Message);
                 MessageBox.Show(e.Message + " " + e.InnerException.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 ClearJobQueue();
+                EnableSender();
             }
             finally
             {
@@ -231,6 +232,7 @@ namespace Belvidor.Belvidor.Ixdaza
         {
             if (AreLoggedIn())
             {
+                DoNextJob_DocumentCompleted(null, null);
                 return;
             }
 

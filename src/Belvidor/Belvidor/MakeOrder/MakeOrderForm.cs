@@ -418,7 +418,7 @@ namespace Belvidor.Belvidor.MakeOrder
         {
             foreach (ProductInterface product in _products)
             {
-                if (product.ProductProducer.ProducerSymbol.Contains(symbol))
+                if (product.ProductProducer.ProducerSymbol == symbol)
                 {
                     return product;
                 }

@@ -165,9 +165,9 @@ namespace Belvidor.Belvidor.ProductOld
         {
             get
             {
-                if (VATPercent >= 0 || VATPercent <= 100)
+                if (VATPercent >= 0 && VATPercent <= 100)
                 {
-                    return Quantity * (VATPercent * PriceBrutto);
+                    return Quantity * (VATPercent * PriceBrutto / (100 + VATPercent));
                 }
                 else
                 {
