@@ -49,7 +49,10 @@ namespace WelsaLin.Photos
         }
         private void SourceFolderButton_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog.ShowDialog();
+            if (FolderBrowserDialog.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             _sourcePath = FolderBrowserDialog.SelectedPath;
             if (!Directory.Exists(_sourcePath))
             {
@@ -73,7 +76,16 @@ namespace WelsaLin.Photos
             var cts = new CancellationTokenSource();
             var task = Task.Factory.StartNew(() => listLoop(cts.Token, listSubfolders));
             var tasks = new[] { task };
-            var wait = Task.WaitAll(tasks, 3000);
+            bool wait;
+            try
+            {
+                wait = Task.WaitAll(tasks, 3000);
+            }
+            catch (AggregateException ex)
+            {
+                MessageBox.Show(ex.InnerException.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return fileListWpath;
+            }
             if (wait)
             {
                 renderImageListView(_sourceImagePaths);
@@ -89,8 +101,9 @@ namespace WelsaLin.Photos
         {
              if(ct.IsCancellationRequested == false)
              {
-                _sourceImagePaths = new List<string>();
-                _sourceImagePaths.AddRange(GetFolderImages(_sourcePath, listSubfolders));
+                List<string> images = GetFolderImages(_sourcePath, listSubfolders, ct);
+                ct.ThrowIfCancellationRequested();
+                _sourceImagePaths = images;
             }
         }
         private void renderImageListView(List<string> imagesPathList)
@@ -124,7 +137,10 @@ namespace WelsaLin.Photos
         }
         private void DestinationFolderButton_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog.ShowDialog();
+            if (FolderBrowserDialog.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             _destinationPath = FolderBrowserDialog.SelectedPath;
             DestinationFolderButton.Text = string.IsNullOrEmpty(_destinationPath) ? "Wybierz" : _destinationPath;
         }
@@ -141,7 +157,7 @@ namespace WelsaLin.Photos
         {
             AddSymbolComboBox.Enabled = AddSymbolCheckBox.Checked;
         }
-        private List<string> GetFolderImages(string path, bool listSubfolders = false)
+        private List<string> GetFolderImages(string path, bool listSubfolders = false, CancellationToken ct = default(CancellationToken))
         {
             List<string> fileListWpath = new List<string>();
             fileListWpath.AddRange(Directory.GetFiles(path, "*.jpg"));
@@ -153,7 +169,8 @@ namespace WelsaLin.Photos
                 folders.AddRange(Directory.GetDirectories(path));
                 foreach(var folder in folders)
                 {
-                    fileListWpath.AddRange(GetFolderImages(folder, listSubfolders));
+                    ct.ThrowIfCancellationRequested();
+                    fileListWpath.AddRange(GetFolderImages(folder, listSubfolders, ct));
                 }
             }
 

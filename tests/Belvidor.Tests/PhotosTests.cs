@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -28,13 +29,18 @@ namespace Belvidor.Tests
             return bitmap;
         }
 
-        private static void ChooseFolder(PhotosMark form, string button, string folder)
+        private static IList<string> ChooseFolder(PhotosMark form, string button, string folder, DialogResult result = DialogResult.OK)
         {
-            Ui.Answering(() => Ui.Call(form, button), dialog =>
+            return Ui.Answering(() => Ui.Call(form, button), dialog =>
             {
                 Ui.Get<FolderBrowserDialog>(form, "FolderBrowserDialog").SelectedPath = folder;
-                dialog.DialogResult = DialogResult.Cancel;
+                dialog.DialogResult = result;
             });
+        }
+
+        private static void Shell(string folder, string script)
+        {
+            Process.Start(new ProcessStartInfo("sh", "-c \"" + script + "\"") { WorkingDirectory = folder, UseShellExecute = false }).WaitForExit();
         }
 
         [Fact]
@@ -73,6 +79,39 @@ namespace Belvidor.Tests
             }
             Directory.Delete(source, true);
             Directory.Delete(destination, true);
+        }
+
+        [Fact]
+        public void CancelledFolderDialogsKeepTheChosenFolders()
+        {
+            string destination = Folder();
+            var form = new PhotosMark();
+            form.Show();
+
+            Assert.Empty(ChooseFolder(form, "SourceFolderButton_Click", "", DialogResult.Cancel));
+            ChooseFolder(form, "DestinationFolderButton_Click", destination);
+            ChooseFolder(form, "DestinationFolderButton_Click", Path.GetTempPath(), DialogResult.Cancel);
+
+            Assert.Equal("Wybierz", Ui.Get<Button>(form, "SourceFolderButton").Text);
+            Assert.Equal(destination, Ui.Get<Button>(form, "DestinationFolderButton").Text);
+            Directory.Delete(destination);
+        }
+
+        [Fact]
+        public void ASourceTreeThatCannotBeReadOrIsListedTooLongSaysSoAndTheListingStops()
+        {
+            string unreadable = Folder(), endless = Folder();
+            Shell(unreadable, "mkdir $(printf 'Zdj\\352cia')");
+            Shell(endless, "ln -s . a && ln -s . b");
+            var form = new PhotosMark();
+            form.Show();
+
+            Assert.Contains("Zdj", ChooseFolder(form, "SourceFolderButton_Click", unreadable)[1]);
+            Assert.Equal(new[] { "Wykryto wewnątrz folder(y). Dołączyć je?", "Operacja trwa zbyt długo. Przerwano" }, ChooseFolder(form, "SourceFolderButton_Click", endless));
+            TimeSpan cpu = Process.GetCurrentProcess().TotalProcessorTime;
+            System.Threading.Thread.Sleep(1000);
+            Assert.True(Process.GetCurrentProcess().TotalProcessorTime - cpu < TimeSpan.FromMilliseconds(500), "the listing goes on after it was stopped");
+            Shell(Path.GetTempPath(), "rm -rf " + unreadable + " " + endless);
         }
 
         [Fact]
