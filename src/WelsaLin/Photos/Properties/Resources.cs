@@ -1,5 +1,5 @@
 // The logos of the photo-marking tool. The art is missing: each logo is a blank, transparent PNG
-// placeholder in Photos/Resources, embedded in the program and loaded as a Bitmap.
+// placeholder in WelsaLin/Photos/Resources, embedded in the program and loaded as a Bitmap.
 using System.Drawing;
 
 namespace WelsaLin.Photos.Properties
