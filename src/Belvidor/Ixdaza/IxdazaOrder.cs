@@ -27,7 +27,6 @@ namespace Belvidor.Belvidor.Ixdaza
         public IList<ProductInterface> ProductsIxdazaFailure;
         public IList<ProductInterface> Products;
         public IList<ProductInterface> invalidSent;
-        IList<string> _temp = new List<string>();
 
         private Control sender;
 
@@ -104,7 +103,7 @@ namespace Belvidor.Belvidor.Ixdaza
         #region execute_job
         private void CallJob(TasksEnum job)
         {
-            this.GetType().GetMethod(job.ToString(), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
+            this.GetType().GetMethod(job.ToString(), BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, null);
         }
 
         private void DoJob(TasksEnum job)

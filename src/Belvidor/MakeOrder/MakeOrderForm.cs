@@ -315,7 +315,7 @@ namespace Belvidor.Belvidor.MakeOrder
             }
 
             ProductInterface product = (ProductInterface)ProductsListView.SelectedItems[0].Tag;
-            AddProductToOrderFromIndex(product, (ushort)_quantity);
+            AddProductToOrderFromIndex(product, _quantity);
         }
 
         private bool ShouldSearchProducts()

@@ -1,4 +1,3 @@
-using Belvidor.Belvidor.Product;
 using System;
 
 namespace Belvidor.Belvidor.Product

@@ -37,7 +37,7 @@ namespace Belvidor.Belvidor.Product
 
         private bool AlreadyConnected()
         {
-            return _MySqlConnection != null && _MySqlConnection.State == ConnectionState.Open ? true : false;
+            return _MySqlConnection != null && _MySqlConnection.State == ConnectionState.Open;
         }
 
         private bool Connect()

@@ -7,30 +7,22 @@ namespace Belvidor.Belvidor.Product
     {
         public static string ListViewItemTemplate(ProductInterface product)
         {
-            string text = string.Empty;
-            text += product.ProductBelvidor.BelvidorSymbol + " - " + product.ProductBelvidor.BelvidorName + " (" + product.ProductSize.Width.ToString("0.##") + " x " + product.ProductSize.LengthMax.ToString("0.##") + " # " + product.ProductProducer.ProducerSymbol + " " + product.ProductProducer.Producer.Mark + ")";
-            return text;
+            return product.ProductBelvidor.BelvidorSymbol + " - " + product.ProductBelvidor.BelvidorName + " (" + product.ProductSize.Width.ToString("0.##") + " x " + product.ProductSize.LengthMax.ToString("0.##") + " # " + product.ProductProducer.ProducerSymbol + " " + product.ProductProducer.Producer.Mark + ")";
         }
 
         public static string ListViewItemTemplateLight(ProductInterface product)
         {
-            string text = string.Empty;
-            text += product.ProductBelvidor.BelvidorSymbol + " (" + product.ProductSize.Width.ToString("0.##") + " x " + product.ProductSize.LengthMax.ToString("0.##") + " # " + product.ProductProducer.ProducerSymbol + ")";
-            return text;
+            return product.ProductBelvidor.BelvidorSymbol + " (" + product.ProductSize.Width.ToString("0.##") + " x " + product.ProductSize.LengthMax.ToString("0.##") + " # " + product.ProductProducer.ProducerSymbol + ")";
         }
 
         public static string ListViewItemTemplateWithQuantity(ProductInterface product)
         {
-            string text = string.Empty;
-            text += product.Quantity.ToString() + " szt | " + product.ProductBelvidor.BelvidorSymbol + " - " + product.ProductBelvidor.BelvidorName + " (" + product.ProductSize.Width.ToString("0.##") + " x " + product.ProductSize.LengthMax.ToString("0.##") + " # " + product.ProductProducer.ProducerSymbol + ")";
-            return text;
+            return product.Quantity.ToString() + " szt | " + product.ProductBelvidor.BelvidorSymbol + " - " + product.ProductBelvidor.BelvidorName + " (" + product.ProductSize.Width.ToString("0.##") + " x " + product.ProductSize.LengthMax.ToString("0.##") + " # " + product.ProductProducer.ProducerSymbol + ")";
         }
 
         public static string ListViewTemplateProductSize(ProductInterface product)
         {
-            string text = string.Empty;
-            text = text + product.ProductSize.Width + " x " + product.ProductSize.LengthMax;
-            return text;
+            return product.ProductSize.Width + " x " + product.ProductSize.LengthMax;
         }
 
         public static IList<ProductInterface> LoadProducts(LoggerInterface _logger)

@@ -35,7 +35,7 @@ namespace Belvidor.EasyUploader.Attention
         }
         private void PreviewButton_Click(object sender, EventArgs e)
         {
-            var section = (WelsaLin.EasyUploader.Database.Section)SectionComboBox.SelectedItem;
+            var section = (Section)SectionComboBox.SelectedItem;
             if (section == null)
             {
                 MessageBox.Show("Wybierz sekcję.", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);

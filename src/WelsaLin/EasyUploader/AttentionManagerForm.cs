@@ -10,13 +10,13 @@ namespace WelsaLin.EasyUploader
     {
         private LoggerInterface _logger;
         private DatabaseFacade _database;
-        private WelsaLin.EasyUploader.Database.DatabaseDriver _dbManager;
+        private DatabaseDriver _dbManager;
 
         public AttentionManagerForm(LoggerInterface logger, DatabaseFacade db)
         {
             this._logger = logger;
             this._database = db;
-            this._dbManager = new WelsaLin.EasyUploader.Database.DatabaseDriver(this._logger);
+            this._dbManager = new DatabaseDriver(this._logger);
 
             InitializeComponent();
         }

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using WelsaLin.EasyUploader.Invoices;
 using WelsaLin.Fakt.Invoices;
-using System.Resources;
 
 namespace WelsaLin.EasyUploader
 {
@@ -86,7 +85,7 @@ namespace WelsaLin.EasyUploader
 
         private void YearComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (Int32.Parse(YearComboBox.SelectedItem.ToString()) != Int32.Parse(Belvidor.Properties.Settings.Default.InvoicesYear.ToString()))
+            if (Int32.Parse(YearComboBox.SelectedItem.ToString()) != Belvidor.Properties.Settings.Default.InvoicesYear)
             {
                 Belvidor.Properties.Settings.Default.InvoicesYear = Int32.Parse(YearComboBox.SelectedItem.ToString());
                 Belvidor.Properties.Settings.Default.Save();
@@ -171,7 +170,7 @@ namespace WelsaLin.EasyUploader
 
         private void RunExportButton_Click(object sender, EventArgs e)
         {
-            if((OutPutFormat) ExportComboBox.SelectedItem == null)
+            if(ExportComboBox.SelectedItem == null)
             {
                 MessageBox.Show("Nieodpowiedni format exportu.", "Błąd", MessageBoxButtons.OK);
                 return;

@@ -60,7 +60,7 @@ namespace WelsaLin.Photos
             }
             NotifySourceFolderButton();
             var listSubfolders = AskForSubFolders();
-            var fileListWpath = ListFolderImages(_sourcePath, listSubfolders);
+            ListFolderImages(_sourcePath, listSubfolders);
         }
         private bool AskForSubFolders()
         {

@@ -162,11 +162,11 @@ namespace WelsaLin.EasyUploader.Database
         private void FillTransaction(DbDataReader reader, TRANSAKCJA transaction)
         {
             transaction.ALL_TRANS_ID = long.Parse(reader["ALL_TRANS_ID"].ToString());
-            transaction.BEZ_KOMENT = (reader["BEZ_KOMENT"].ToString() == "1"? true : false);
+            transaction.BEZ_KOMENT = reader["BEZ_KOMENT"].ToString() == "1";
             transaction.DATA_ZAKUPU = reader["DATA_ZAKUPU"].ToString();
             transaction.DEAL_ID = long.Parse(reader["DEAL_ID"].ToString());
             transaction.GRUPA_IDS = reader["GRUPA_IDS"].ToString();
-            transaction.GRUPA_UKRYJ = (reader["GRUPA_UKRYJ"].ToString() == "1" ? true : false);
+            transaction.GRUPA_UKRYJ = reader["GRUPA_UKRYJ"].ToString() == "1";
             transaction.ID =   int.Parse(reader["ID"].ToString());
             transaction.ID_KLIENT = int.Parse(reader["ID_KLIENT"].ToString());
             transaction.ID_KONTO = int.Parse(reader["ID_KONTO"].ToString());
@@ -174,7 +174,7 @@ namespace WelsaLin.EasyUploader.Database
             transaction.ILOSC = int.Parse(reader["ILOSC"].ToString());
             transaction.KOD = reader["KOD"].ToString();
             transaction.KOLOR = reader["KOLOR"].ToString();
-            transaction.KOSZ = (reader["KOSZ"].ToString() == "1" ? true : false);
+            transaction.KOSZ = reader["KOSZ"].ToString() == "1";
             transaction.KWOTA =  decimal.Parse(reader["KWOTA"].ToString());
             transaction.NR_AUKCJI = reader["NR_AUKCJI"].ToString();
             transaction.SERWIS =int.Parse( reader["SERWIS"].ToString());

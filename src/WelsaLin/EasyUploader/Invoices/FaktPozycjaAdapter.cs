@@ -19,7 +19,7 @@ namespace WelsaLin.EasyUploader.Invoices
 
         public decimal GetIlosc()
         {
-            return (decimal)_product.pieces;
+            return _product.pieces;
         }
 
         public string GetTowar1()
