@@ -134,7 +134,7 @@ namespace Belvidor.Tests
         public static object Firebird(DatabaseFacade facade, string query)
         {
             var driver = Ui.Get<DatabaseDriver>(facade, "_driver");
-            var connection = Ui.Get<FbConnection>(driver, "sqlDriver");
+            var connection = Ui.Get<FbConnection>(driver, "_connection");
             connection.Open();
             try
             {

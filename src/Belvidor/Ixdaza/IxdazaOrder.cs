@@ -505,16 +505,16 @@ namespace Belvidor.Belvidor.Ixdaza
                     quantityIxdaza = decimal.Parse(invoice.Children[3].InnerText.Replace(" ", string.Empty).Replace(".", ","));
                 }
 
-                ushort query = (ushort)Math.Round((quantity - quantityIxdaza) / product.ProductSize.LengthMax);
+                ushort missingQuantity = (ushort)Math.Round((quantity - quantityIxdaza) / product.ProductSize.LengthMax);
 
-                if (query > 0)
+                if (missingQuantity > 0)
                 {
                     bool found = false;
                     foreach (ProductInterface productInvoiceFailure in ProductsIxdazaFailure)
                     {
                         if (productInvoiceFailure.Id == product.Id)
                         {
-                            productInvoiceFailure.Quantity += query;
+                            productInvoiceFailure.Quantity += missingQuantity;
                             found = true;
                             break;
                         }
@@ -522,7 +522,7 @@ namespace Belvidor.Belvidor.Ixdaza
 
                     if (!found)
                     {
-                        product.Quantity = query;
+                        product.Quantity = missingQuantity;
                         ProductsIxdazaFailure.Add(product);
                     }
                 }
@@ -643,7 +643,7 @@ namespace Belvidor.Belvidor.Ixdaza
         public string LogInUrl;
         public string LogInUsername;
         public string LogInPassword;
-        public string LogInSubmutValue;
+        public string LogInSubmitValue;
         public string LogOutUrl;
         public string ShoppingCartUrl;
         public string AddToBasketUrl;
@@ -659,7 +659,7 @@ namespace Belvidor.Belvidor.Ixdaza
                 LogInUrl = "http://b2b.ixdaza.eu/Uzytkownik/login",
                 LogInUsername = "<USERNAME>",
                 LogInPassword = "<PASSWORD>",
-                LogInSubmutValue = "Zaloguj",
+                LogInSubmitValue = "Zaloguj",
                 LogOutUrl = "http://b2b.ixdaza.eu/Uzytkownik/wyloguj",
                 ShoppingCartUrl = "http://b2b.ixdaza.eu/koszyk",
                 AddToBasketUrl = "http://b2b.ixdaza.eu/koszyk/domo",

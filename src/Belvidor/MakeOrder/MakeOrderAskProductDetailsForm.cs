@@ -133,7 +133,7 @@ namespace Belvidor.Belvidor.MakeOrder
             _actualState = ActualState.SelectingVariant;
         }
 
-        private void _AbrotSelectingProduct()
+        private void _AbortSelectingProduct()
         {
             DialogResult = DialogResult.Cancel;
             _CloseForm();
@@ -154,7 +154,7 @@ namespace Belvidor.Belvidor.MakeOrder
             {
                 if ((_variantIndex == 0) || (_variantIndex == 1 && _variants.Count == 1))
                 {
-                    _AbrotSelectingProduct();
+                    _AbortSelectingProduct();
                     return;
                 }
                 _BackToSelectVariant();
@@ -168,7 +168,7 @@ namespace Belvidor.Belvidor.MakeOrder
             {
                 if ((_variantIndex == 0) || (_variantIndex == 1 && _variants.Count == 1))
                 {
-                    _AbrotSelectingProduct();
+                    _AbortSelectingProduct();
                     return true;
                 }
                 _BackToSelectVariant();

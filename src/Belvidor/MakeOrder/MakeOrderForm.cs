@@ -20,7 +20,7 @@ namespace Belvidor.Belvidor.MakeOrder
 
         private IList<ProductInterface> _products = new List<ProductInterface>();
         private IList<ListViewItem> _productsLVIAll = new List<ListViewItem>();
-        private IList<ListViewItem> _productsLVIFiltred = new List<ListViewItem>();
+        private IList<ListViewItem> _productsLVIFiltered = new List<ListViewItem>();
 
         private bool _ignoreSizeCharacters;
         private bool _ignoreNumberKeysInListView;
@@ -142,7 +142,7 @@ namespace Belvidor.Belvidor.MakeOrder
             InitializeListProductLVI();
             InitializeProducersComboBox();
             ProductsListView.Items.AddRange(_productsLVIAll.ToArray());
-            Clear_productsListView();
+            ClearProductsListView();
             foreach (ProductInterface t in _products)
             {
                 ProductsListView.Items.Add(ProductLVI(t));
@@ -196,14 +196,14 @@ namespace Belvidor.Belvidor.MakeOrder
 
         private void FilterProductsLVI()
         {
-            _productsLVIFiltred.Clear();
+            _productsLVIFiltered.Clear();
 
             ProducerInterface choiceProducer = (ProducerInterface)ProducersComboBox.SelectedItem;
             foreach (ListViewItem lvi in _productsLVIAll)
             {
                 ProductInterface product = (ProductInterface)lvi.Tag;
                 bool shouldClear = false;
-                if (DoesSellectedProducer() && choiceProducer != null)
+                if (DoesSelectedProducer() && choiceProducer != null)
                 {
                     if (choiceProducer != product.ProductProducer.Producer)
                     {
@@ -212,7 +212,7 @@ namespace Belvidor.Belvidor.MakeOrder
                 }
                 if (!shouldClear)
                 {
-                    _productsLVIFiltred.Add(lvi);
+                    _productsLVIFiltered.Add(lvi);
                 }
             }
         }
@@ -227,7 +227,7 @@ namespace Belvidor.Belvidor.MakeOrder
             return list;
         }
 
-        private void Clear_productsListView()
+        private void ClearProductsListView()
         {
             ProductsListView.Items.Clear();
         }
@@ -342,7 +342,7 @@ namespace Belvidor.Belvidor.MakeOrder
 
             IList<ListViewItem> list = new List<ListViewItem>();
 
-            foreach (ListViewItem lvi in _productsLVIFiltred)
+            foreach (ListViewItem lvi in _productsLVIFiltered)
             {
                 ProductInterface product = (ProductInterface)lvi.Tag;
                 string findText = product.ProductBelvidor.BelvidorSymbol
@@ -361,7 +361,7 @@ namespace Belvidor.Belvidor.MakeOrder
                     list.Add(ProductLVI(product));
                 }
             }
-            Clear_productsListView();
+            ClearProductsListView();
             ProductsListView.Items.AddRange(list.ToArray());
         }
 
@@ -387,15 +387,15 @@ namespace Belvidor.Belvidor.MakeOrder
             if(SearchTextBox.Text == "")
             {
                 SearchTextBox.Text = _defaultSearchText;
-                Clear_productsListView();
-                ProductsListView.Items.AddRange(_productsLVIFiltred.ToArray());
+                ClearProductsListView();
+                ProductsListView.Items.AddRange(_productsLVIFiltered.ToArray());
                 return;
             }
             SearchTimer.Stop();
             SearchTimer.Start();
         }
 
-        private bool DoesSellectedProducer()
+        private bool DoesSelectedProducer()
         {
             if ((ProducerInterface)ProducersComboBox.SelectedItem == _producers.ElementAt(0))
             {
@@ -409,7 +409,7 @@ namespace Belvidor.Belvidor.MakeOrder
             FilterProductsLVI();
 
             ProductsListView.Items.Clear();
-            ProductsListView.Items.AddRange(_productsLVIFiltred.ToArray());
+            ProductsListView.Items.AddRange(_productsLVIFiltered.ToArray());
 
             SearchProducts();
         }

@@ -110,10 +110,10 @@ namespace WelsaLin.EasyUploader
                 return;
             }
 
-            SuccesInvoicesRequest();
+            SuccessInvoicesRequest();
         }
 
-        private void SuccesInvoicesRequest()
+        private void SuccessInvoicesRequest()
         {
             UpdateInvoicesDataGridView();
             UpdateSummaryLabel();

@@ -10,7 +10,7 @@ namespace WelsaLin.EasyUploader.Database
 {
     public class DatabaseDriver
     {
-        private FbConnection sqlDriver;
+        private FbConnection _connection;
 
         private string _opener;
         private LoggerInterface _logger;
@@ -26,7 +26,7 @@ namespace WelsaLin.EasyUploader.Database
             {
                 connect("getSections");
 
-                FbCommand blockQuery = new FbCommand("SELECT * FROM TRANS_SEKCJE", sqlDriver);
+                FbCommand blockQuery = new FbCommand("SELECT * FROM TRANS_SEKCJE", _connection);
                 DbDataReader reader = blockQuery.ExecuteReader();
 
                 while (reader.Read())
@@ -41,7 +41,7 @@ namespace WelsaLin.EasyUploader.Database
             {
                 _logger.Log(LogLevel.ERROR, ex.Message);
             }
-            disconect("getSections");
+            disconnect("getSections");
             return sections;
         }
 
@@ -57,7 +57,7 @@ namespace WelsaLin.EasyUploader.Database
                             "FROM ZEST_FAKTUR " +
                             "WHERE NR_FVAT like @pattern;";
 
-                FbCommand blockQuery = new FbCommand(query, sqlDriver);
+                FbCommand blockQuery = new FbCommand(query, _connection);
                 blockQuery.Parameters.AddWithValue("@pattern", "%/" + (month < 10 ? "0" : "") + month + "/" + year);
                 DbDataReader reader = blockQuery.ExecuteReader();
 
@@ -76,7 +76,7 @@ namespace WelsaLin.EasyUploader.Database
             {
                 _logger.Log(LogLevel.ERROR, ex.Message + ex.StackTrace);
             }
-            disconect("getInvoices");
+            disconnect("getInvoices");
             return invoices;
         }
 
@@ -125,7 +125,7 @@ namespace WelsaLin.EasyUploader.Database
 
                 var query = "SELECT * FROM TRANSAKCJE WHERE ID = @id";
 
-                FbCommand blockQuery = new FbCommand(query, sqlDriver);
+                FbCommand blockQuery = new FbCommand(query, _connection);
                 blockQuery.Parameters.AddWithValue("@id", id);
                 DbDataReader reader = blockQuery.ExecuteReader();
 
@@ -140,7 +140,7 @@ namespace WelsaLin.EasyUploader.Database
             {
                 _logger.Log(LogLevel.ERROR, ex.Message + ex.StackTrace);
             }
-            disconect("getTRANSAKCJA");
+            disconnect("getTRANSAKCJA");
             return transakcja;
         }
 
@@ -205,7 +205,7 @@ namespace WelsaLin.EasyUploader.Database
                              "LEFT JOIN PRODUKTY AS PRODUKT ON PRODUKT.ID = AUKCJA_PRODUKT.ID_MAG_PROD " +
                              "LEFT JOIN AUK_ALLEGRO AS AUKCJA_ALLEGRO ON AUKCJA.NR_AUKCJI = AUKCJA_ALLEGRO.NR_AUKCJI " +
                              "LEFT JOIN KONTA AS KONTO ON AUKCJA.ID_KONTO = KONTO.ID " +
-                             "WHERE AUKCJA.NR_AUKCJI <> ''; ", sqlDriver);
+                             "WHERE AUKCJA.NR_AUKCJI <> ''; ", _connection);
 
                 DbDataReader reader = blockQuery.ExecuteReader();
 
@@ -219,7 +219,7 @@ namespace WelsaLin.EasyUploader.Database
                 _logger.Log(LogLevel.ERROR, ex.Message + ex.StackTrace);
             }
 
-            disconect("getAuctions");
+            disconnect("getAuctions");
             return auctions;
         }
 
@@ -275,13 +275,13 @@ namespace WelsaLin.EasyUploader.Database
                 var query = "UPDATE AUKCJE " +
                             "SET LICZBA = @liczba WHERE ID = @id";
 
-                var updateCommand = (FbCommand)sqlDriver.CreateCommand();
+                var updateCommand = (FbCommand)_connection.CreateCommand();
                 updateCommand.CommandText = query;
                 updateCommand.Parameters.AddWithValue("@liczba", auction.LICZBA);
                 updateCommand.Parameters.AddWithValue("@id", auction.ID);
                 updateCommand.ExecuteNonQuery();
             }
-            disconect("SaveAuctions");
+            disconnect("SaveAuctions");
         }
         public IList<TRANSAKCJA> getTransactions(int sectionId)
         {
@@ -290,7 +290,7 @@ namespace WelsaLin.EasyUploader.Database
             {
                 connect("getTransactions");
 
-                FbCommand blockQuery = new FbCommand("SELECT * FROM TRANSAKCJE WHERE ID_SEKCJA = @id ORDER BY ID", sqlDriver);
+                FbCommand blockQuery = new FbCommand("SELECT * FROM TRANSAKCJE WHERE ID_SEKCJA = @id ORDER BY ID", _connection);
                 blockQuery.Parameters.AddWithValue("@id", sectionId);
                 DbDataReader reader = blockQuery.ExecuteReader();
 
@@ -303,7 +303,7 @@ namespace WelsaLin.EasyUploader.Database
             {
                 _logger.Log(LogLevel.ERROR, ex.Message + ex.StackTrace);
             }
-            disconect("getTransactions");
+            disconnect("getTransactions");
             return transactions;
         }
 
@@ -314,7 +314,7 @@ namespace WelsaLin.EasyUploader.Database
             {
                 connect("getUWAGI");
 
-                FbCommand blockQuery = new FbCommand("SELECT UWAGI FROM TRANS_WIADOM WHERE ID_TRANS = @id", sqlDriver);
+                FbCommand blockQuery = new FbCommand("SELECT UWAGI FROM TRANS_WIADOM WHERE ID_TRANS = @id", _connection);
                 blockQuery.Parameters.AddWithValue("@id", transactionId);
                 DbDataReader reader = blockQuery.ExecuteReader();
 
@@ -327,30 +327,30 @@ namespace WelsaLin.EasyUploader.Database
             {
                 _logger.Log(LogLevel.ERROR, ex.Message + ex.StackTrace);
             }
-            disconect("getUWAGI");
+            disconnect("getUWAGI");
             return uwagi;
         }
 
         public void SaveUWAGI(int transactionId, string uwagi)
         {
             connect("SaveUWAGI");
-            var updateCommand = (FbCommand)sqlDriver.CreateCommand();
+            var updateCommand = (FbCommand)_connection.CreateCommand();
             updateCommand.CommandText = "UPDATE OR INSERT INTO TRANS_WIADOM (ID_TRANS, UWAGI) VALUES (@id, @uwagi) MATCHING (ID_TRANS)";
             updateCommand.Parameters.AddWithValue("@id", transactionId);
             updateCommand.Parameters.AddWithValue("@uwagi", uwagi);
             updateCommand.ExecuteNonQuery();
-            disconect("SaveUWAGI");
+            disconnect("SaveUWAGI");
         }
 
         public void MoveTransaction(int transactionId, int sectionId)
         {
             connect("MoveTransaction");
-            var updateCommand = (FbCommand)sqlDriver.CreateCommand();
+            var updateCommand = (FbCommand)_connection.CreateCommand();
             updateCommand.CommandText = "UPDATE TRANSAKCJE SET ID_SEKCJA = @section WHERE ID = @id";
             updateCommand.Parameters.AddWithValue("@section", sectionId);
             updateCommand.Parameters.AddWithValue("@id", transactionId);
             updateCommand.ExecuteNonQuery();
-            disconect("MoveTransaction");
+            disconnect("MoveTransaction");
         }
 
         #region Connection
@@ -360,15 +360,15 @@ namespace WelsaLin.EasyUploader.Database
             if (_opener == null)
             {
                 _opener = opener;
-                sqlDriver.Open();
+                _connection.Open();
             }
         }
 
-        public void disconect(string opener)
+        public void disconnect(string opener)
         {
             if (_opener == opener)
             {
-                sqlDriver.Close();
+                _connection.Close();
                 _opener = null;
             }
         }
@@ -380,7 +380,7 @@ namespace WelsaLin.EasyUploader.Database
             {
                 try
                 {
-                    sqlDriver = new FbConnection(generateConnectionString( filename));
+                    _connection = new FbConnection(generateConnectionString( filename));
                     result = DoesConnectionCorrect();
                 }
                 catch (Exception ex)
@@ -401,7 +401,7 @@ namespace WelsaLin.EasyUploader.Database
             try
             {
                 connect("DoesConnectionCorrect");
-                disconect("DoesConnectionCorrect");
+                disconnect("DoesConnectionCorrect");
                 result = true;
             }
             catch (Exception ex)

@@ -108,7 +108,7 @@ namespace WelsaLin.EasyUploader.Invoices
             DateTime convertedDate;
             try
             {
-                convertedDate = DateTime.ParseExact(date, getRegex(date), CultureInfo.InvariantCulture, DateTimeStyles.None);
+                convertedDate = DateTime.ParseExact(date, getDateFormat(date), CultureInfo.InvariantCulture, DateTimeStyles.None);
             }
             catch(Exception ex)
             {
@@ -118,13 +118,13 @@ namespace WelsaLin.EasyUploader.Invoices
             return convertedDate;
         }
 
-        private static string getRegex(string date)
+        private static string getDateFormat(string date)
         {
-            string regex1 = "yyyy-MM-dd";
-            string regex2 = "yyyy-MM-dd HH:mm:ss";
+            string dateFormat = "yyyy-MM-dd";
+            string dateTimeFormat = "yyyy-MM-dd HH:mm:ss";
 
-            if (regex2.Length == date.Length){return regex2;}
-            if (regex1.Length == date.Length){return regex1;}
+            if (dateTimeFormat.Length == date.Length){return dateTimeFormat;}
+            if (dateFormat.Length == date.Length){return dateFormat;}
 
             return "";
         }

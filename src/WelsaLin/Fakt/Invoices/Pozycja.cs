@@ -18,7 +18,7 @@ namespace WelsaLin.Fakt.Invoices
         private decimal _upust;
         private decimal _koszt;
         private string _powiaz_fk, _konto_fk;
-        private int _kolKlpir;
+        private int _kolKpir;
         
         public decimal GetCena()
         {
@@ -42,7 +42,7 @@ namespace WelsaLin.Fakt.Invoices
 
         public int GetKolKpir()
         {
-            return _kolKlpir;
+            return _kolKpir;
         }
 
         public string GetKonto_fk()
@@ -158,7 +158,7 @@ namespace WelsaLin.Fakt.Invoices
 
         public void SetKolKpir(int kolKpir)
         {
-            _kolKlpir = kolKpir;
+            _kolKpir = kolKpir;
         }
 
         public void SetKonto_fk(string konto_fk)
