@@ -11,7 +11,7 @@ namespace Belvidor.Tools
             int startIndex = text.IndexOf(start);
             startIndex = startIndex == -1 ? 0 : startIndex + start.Length;
             int endIndex = text.LastIndexOf(end);
-            endIndex = endIndex == -1 ? text.Length : endIndex;
+            endIndex = endIndex < startIndex ? text.Length : endIndex;
             int length = endIndex - startIndex;
             return text.Substring(startIndex, length);
         }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Belvidor.Belvidor.MakeOrder;
 using Belvidor.Belvidor.Product;
+using Belvidor.Tools;
 using WelsaLin.Logger;
 using Xunit;
 
@@ -67,6 +68,11 @@ INSERT INTO products_ixdaza (ixdaza_index, producer_symbol) VALUES (501, '11.123
             Assert.Equal(new[] { "", "Konrad Hornschuch AG / d-c-fix", "Gekkofix BV / Gekkofix" },
                 Ui.Get<ComboBox>(form, "ProducersComboBox").Items.Cast<object>().Select(p => p.ToString().Trim(' ', '/')).ToArray());
             Assert.Empty(_logger.getLogs());
+            foreach (string list in new[] { "ProductsListView", "ProductsOrderListView", "ProductsInRealisationListView" })
+            {
+                ListView view = Ui.Get<ListView>(form, list);
+                Assert.Equal(view.Width - 4, view.Columns[0].Width);
+            }
         }
 
         [Fact]
@@ -109,8 +115,10 @@ INSERT INTO products_ixdaza (ixdaza_index, producer_symbol) VALUES (501, '11.123
             MakeOrderForm form = LoadedForm();
             Ui.Get<ListView>(form, "ProductsListView").Items[0].Selected = true;
 
-            Ui.Answering(() => Ui.Call(form, "ProductsListView_DoubleClick"), dialog => Ui.Call(dialog, "Count2Button_Click"));
+            Form details = null;
+            Ui.Answering(() => Ui.Call(form, "ProductsListView_DoubleClick"), dialog => Ui.Call(details = dialog, "Count2Button_Click"));
             Assert.Equal(new[] { "2 szt | B-100 - Okleina dąb (45 x 15 # 200-2525)" }, Texts(form, "ProductsOrderListView"));
+            Assert.True(details.IsDisposed);
 
             PressKey(form, 0, Keys.D3);
             PressKey(form, 1, Keys.NumPad1);
@@ -149,6 +157,8 @@ INSERT INTO products_ixdaza (ixdaza_index, producer_symbol) VALUES (501, '11.123
                 + "INSERT INTO w_assign VALUES (1, '200-2525'), (2, '11.1234'), (3, '200-25');"
                 + "INSERT INTO orders_assign VALUES (1, 1, 3), (1, 2, 1), (1, 3, 2), (2, 1, 5);");
             MakeOrderForm form = LoadedForm();
+            Ui.Get<TextBox>(form, "SearchTextBox").Text = "brak takiego";
+            Ui.Call(form, "SearchTimer_Tick");
             var offered = new List<string>();
 
             Ui.Answering(() => Ui.Call(form, "ImportOrderFromWebsiteToolStripMenuItem_Click"), dialog =>
@@ -178,8 +188,12 @@ INSERT INTO products_ixdaza (ixdaza_index, producer_symbol) VALUES (501, '11.123
         }
 
         [Fact]
-        public void UnreachableDatabaseIsLoggedAndTheWindowStays()
+        public void UnreachableDatabaseOrARowThatCannotBeReadIsLoggedAndNothingIsListed()
         {
+            Servers.MySql("INSERT INTO belvidor_test.products (id, product_belvidor_id, vat_percent) VALUES (5, 4, 150);");
+            Assert.Empty(Texts(LoadedForm(), "ProductsListView"));
+            Assert.Contains(_logger.getLogs(), log => log.StartsWith("ERROR | Błąd przy pobieraniu"));
+
             Properties.Settings.Default["ProductDatabaseName"] = "belvidor_missing";
 
             MakeOrderForm form = LoadedForm();
@@ -187,6 +201,13 @@ INSERT INTO products_ixdaza (ixdaza_index, producer_symbol) VALUES (501, '11.123
             Assert.Empty(Texts(form, "ProductsListView"));
             Assert.Contains(_logger.getLogs(), log => log.StartsWith("CRITICAL | Błąd przy łączeniu się z bazą"));
             Assert.Contains(_logger.getLogs(), log => log.StartsWith("ERROR | Error loading products"));
+        }
+
+        [Fact]
+        public void IxdazaSymbolIsTheTextAfterTheDashUpToTheLastSlashOrTheEnd()
+        {
+            Assert.Equal("200-2525 dąb", StringUtils.ExtractBetween("1. - 200-2525 dąb / 45cm", "- ", " /"));
+            Assert.Equal("200-2525 dąb", StringUtils.ExtractBetween("12/2016 - 200-2525 dąb", "- ", "/"));
         }
 
         [Fact]

@@ -306,30 +306,41 @@ namespace Belvidor.Belvidor.Ixdaza
 
         private async void AddItemsToShoppingCartAction()
         {
-            if (!IxdazaWebBrowser.Document.Body.InnerHtml.Contains("dodajDoKoszyka"))
+            // after the first delay DoJob has returned: an error ends the run here as DoJob's catch does
+            try
             {
-                AppendJavascript(JavascriptAddToBasketFunction());
-            }
+                if (!IxdazaWebBrowser.Document.Body.InnerHtml.Contains("dodajDoKoszyka"))
+                {
+                    AppendJavascript(JavascriptAddToBasketFunction());
+                }
 
-            foreach (ListViewItem item in OrderListView.Items)
+                foreach (ListViewItem item in OrderListView.Items)
+                {
+                    ProductInterface product = (ProductInterface)item.Tag;
+                    int productId = ProductIndex(product);
+                    if (productId == 0)
+                    {
+                        item.ForeColor = Color.Red;
+                        invalidSent.Add(product);
+                    }
+                    else
+                    {
+                        item.ForeColor = Color.Green;
+                        CallJavascriptAddToBasketFunction(productId, product.Quantity, 0);
+                        Application.DoEvents();
+                        await Task.Delay(500);
+                    }
+                }
+
+                VisitShoppingCartAction();
+            }
+            catch (Exception e)
             {
-                ProductInterface product = (ProductInterface)item.Tag;
-                int productId = ProductIndex(product);
-                if (productId == 0)
-                {
-                    item.ForeColor = Color.Red;
-                    invalidSent.Add(product);
-                }
-                else
-                {
-                    item.ForeColor = Color.Green;
-                    CallJavascriptAddToBasketFunction(productId, product.Quantity, 0);
-                    Application.DoEvents();
-                    await Task.Delay(500);
-                }
+                _logger.Log(LogLevel.ERROR, e.Message);
+                MessageBox.Show(e.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClearJobQueue();
+                EnableSender();
             }
-
-            VisitShoppingCartAction();
         }
 
         private void VisitShoppingCart()

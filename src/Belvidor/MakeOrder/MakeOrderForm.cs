@@ -52,11 +52,11 @@ namespace Belvidor.Belvidor.MakeOrder
             ProductsListView.HeaderStyle = ColumnHeaderStyle.None;
 
             ProductsInRealisationListView.Columns.Add("Produkty");
-            ProductsInRealisationListView.Columns[0].Width = ProductsListView.Width - 4;
+            ProductsInRealisationListView.Columns[0].Width = ProductsInRealisationListView.Width - 4;
             ProductsInRealisationListView.HeaderStyle = ColumnHeaderStyle.None;
 
             ProductsOrderListView.Columns.Add("Produkty");
-            ProductsOrderListView.Columns[0].Width = ProductsListView.Width - 4;
+            ProductsOrderListView.Columns[0].Width = ProductsOrderListView.Width - 4;
             ProductsOrderListView.HeaderStyle = ColumnHeaderStyle.None;
         }
 
@@ -276,14 +276,16 @@ namespace Belvidor.Belvidor.MakeOrder
 
             ProductInterface product = (ProductInterface)ProductsListView.SelectedItems[0].Tag;
 
-            MakeOrderAskProductDetailsForm im = new MakeOrderAskProductDetailsForm(product);
-            im.ShowDialog();
-            if (im.DialogResult == DialogResult.Abort || im.DialogResult == DialogResult.Cancel)
+            using (MakeOrderAskProductDetailsForm im = new MakeOrderAskProductDetailsForm(product))
             {
-                return;
-            }
+                im.ShowDialog();
+                if (im.DialogResult == DialogResult.Abort || im.DialogResult == DialogResult.Cancel)
+                {
+                    return;
+                }
 
-            AddProductToOrderFromIndex(product, im.quantity);
+                AddProductToOrderFromIndex(product, im.quantity);
+            }
         }
 
         private void ProductsOrderListView_DoubleClick(object sender, EventArgs e)
@@ -445,7 +447,7 @@ namespace Belvidor.Belvidor.MakeOrder
 
         private void ImportOrderFromWebsiteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (ProductsListView.Items.Count == 0)
+            if (_productsLVIAll.Count == 0)
             {
                 EmptyProductsBaseMessage();
                 return;

@@ -136,6 +136,7 @@ namespace Belvidor.Belvidor.Product
             catch (Exception ex)
             {
                 this._logger.Log(LogLevel.ERROR, "Błąd przy pobieraniu producentów: " + ex.Message);
+                return null;
             }
             finally
             {
@@ -290,6 +291,7 @@ namespace Belvidor.Belvidor.Product
             catch (Exception ex)
             {
                 this._logger.Log(LogLevel.ERROR, "Błąd przy pobieraniu producentów: " + ex.Message);
+                return null;
             }
             finally
             {
@@ -365,6 +367,7 @@ namespace Belvidor.Belvidor.Product
             catch (Exception ex)
             {
                 this._logger.Log(LogLevel.ERROR, "Błąd przy pobieraniu produktów belvidor: " + ex.Message);
+                return null;
             }
             finally
             {
@@ -461,6 +464,7 @@ namespace Belvidor.Belvidor.Product
             catch (Exception ex)
             {
                 this._logger.Log(LogLevel.ERROR, "Błąd przy pobieraniu produktów producenta: " + ex.Message);
+                return null;
             }
             finally
             {
@@ -562,6 +566,7 @@ namespace Belvidor.Belvidor.Product
             catch (Exception ex)
             {
                 this._logger.Log(LogLevel.ERROR, "Błąd przy pobieraniu wymiarów produktów: " + ex.Message);
+                return null;
             }
             finally
             {
