@@ -56,9 +56,11 @@ COMMIT;";
         }
 
         [Fact]
-        public void PeriodWithoutInvoicesOrASavedYearOffTheListSaysSoAndHidesTheExport()
+        public void PeriodWithoutInvoicesOrASavedYearOffTheListSaysSoAndHidesTheListAndTheExport()
         {
-            InvoiceForm form = ListedForm(Month.Styczeń);
+            InvoiceForm form = ListedForm(Month.Wrzesień);
+            Ui.Call(form, "GetInvoicesListButton_Click");
+            Ui.Get<ComboBox>(form, "MonthComboBox").SelectedItem = Month.Styczeń;
             Properties.Settings.Default.InvoicesYear = 2017;
             var offTheList = new InvoiceForm(Servers.EasyUploader(""));
             offTheList.Show();
@@ -66,8 +68,10 @@ COMMIT;";
             IList<string> messages = Ui.Answering(() => Ui.Call(form, "GetInvoicesListButton_Click"));
             IList<string> offTheListMessages = Ui.Answering(() => Ui.Call(offTheList, "GetInvoicesListButton_Click"));
 
-            Assert.Equal(new[] { "Wybierz prawidłowy okres (miesiąc/rok)." }, messages);
-            Assert.Equal(messages, offTheListMessages);
+            Assert.Equal(new[] { "Brak faktur w wybranym okresie." }, messages);
+            Assert.Equal(new[] { "Wybierz prawidłowy okres (miesiąc/rok)." }, offTheListMessages);
+            Assert.DoesNotContain(Ui.Get<DataGridView>(form, "InvoicesDataGridView").Rows.Cast<DataGridViewRow>(), row => !row.IsNewRow);
+            Assert.False(Ui.Get<Label>(form, "SummaryLabel").Visible);
             Assert.False(Ui.Get<Panel>(form, "ExportPanel").Visible);
         }
 

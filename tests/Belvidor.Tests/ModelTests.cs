@@ -95,6 +95,9 @@ namespace Belvidor.Tests
             Assert.Equal("2016-09-05", faktura.GetData_wyst());
 
             var pozycja = new Pozycja();
+            Assert.Equal("", pozycja.GetTowar2());
+            pozycja.SetUwagi(null);
+            Assert.Null(pozycja.GetUwagi());
             pozycja.SetTowar(new string('x', 120));
             Assert.Equal(50, pozycja.GetTowar2().Length);
             Assert.Equal(20, pozycja.GetTowar3().Length);

@@ -75,7 +75,7 @@ COMMIT;";
         }
 
         [Fact]
-        public void BothWindowsSayWhenNoSectionIsChosen()
+        public void BothWindowsSayWhenNoSectionOrNoTargetToMoveToIsChosen()
         {
             DatabaseFacade facade = Servers.EasyUploader(Rows);
             var form = new AttentionManagerForm(new LoggerStringArray(), facade);
@@ -86,10 +86,24 @@ COMMIT;";
             {
                 Ui.Call(form, "SetAttentionButton_Click");
                 Ui.Call(preview, "PreviewButton_Click");
+                Ui.Get<ComboBox>(form, "SelectFromSectionComboBox").SelectedIndex = 0;
+                Ui.Get<CheckBox>(form, "MoveToSectionCheckBox").Checked = true;
+                Ui.Call(form, "SetAttentionButton_Click");
             });
 
-            Assert.Equal(new[] { "Wybierz zakładkę.", "Wybierz sekcję." }, messages);
+            Assert.Equal(new[] { "Wybierz zakładkę.", "Wybierz sekcję.", "Wybierz zakładkę, do której przenieść." }, messages);
             Assert.Null(Uwagi(facade, 10));
+        }
+
+        [Fact]
+        public void ASaveThatFailsLeavesTheConnectionClosedForTheNextJob()
+        {
+            DatabaseFacade facade = Servers.EasyUploader(Rows);
+
+            Assert.ThrowsAny<System.Exception>(() => facade.SaveUWAGI(10, new string('x', 1001)));
+
+            Assert.Null(Uwagi(facade, 10));
+            Assert.Equal("stara uwaga", facade.getUWAGI(11));
         }
 
         [Fact]

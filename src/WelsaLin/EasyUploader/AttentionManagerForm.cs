@@ -53,6 +53,11 @@ namespace WelsaLin.EasyUploader
                 return;
             }
             Section moveTo = this.MoveToSectionCheckBox.Checked ? (Section) this.MoveToSectionComboBox.SelectedItem : null;
+            if (this.MoveToSectionCheckBox.Checked && moveTo == null)
+            {
+                MessageBox.Show("Wybierz zakładkę, do której przenieść.", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             int lp = 0;
             this.DataGridView.Rows.Clear();

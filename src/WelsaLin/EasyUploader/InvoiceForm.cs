@@ -128,7 +128,9 @@ namespace WelsaLin.EasyUploader
 
         private void BadInvoicesRequest()
         {
-            MessageBox.Show("Wybierz prawidłowy okres (miesiąc/rok).", "Błąd", MessageBoxButtons.OK);
+            InvoicesDataGridView.Rows.Clear();
+            SummaryLabel.Visible = false;
+            MessageBox.Show(DoesDateIsCorrect() ? "Brak faktur w wybranym okresie." : "Wybierz prawidłowy okres (miesiąc/rok).", "Błąd", MessageBoxButtons.OK);
             DisableExport();
         }
 

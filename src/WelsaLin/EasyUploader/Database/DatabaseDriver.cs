@@ -125,13 +125,16 @@ namespace WelsaLin.EasyUploader.Database
 
                 var query = "SELECT * FROM TRANSAKCJE WHERE ID = @id";
 
-                FbCommand blockQuery = new FbCommand(query, _connection);
-                blockQuery.Parameters.AddWithValue("@id", id);
-                DbDataReader reader = blockQuery.ExecuteReader();
-
-                while (reader.Read())
+                using (FbCommand blockQuery = new FbCommand(query, _connection))
                 {
-                    transakcja = getFilledTRANSAKCJA(reader);
+                    blockQuery.Parameters.AddWithValue("@id", id);
+                    using (DbDataReader reader = blockQuery.ExecuteReader())
+                    {
+                        while (reader.Read())
+                        {
+                            transakcja = getFilledTRANSAKCJA(reader);
+                        }
+                    }
                 }
 
 
@@ -154,6 +157,7 @@ namespace WelsaLin.EasyUploader.Database
             catch (Exception ex)
             {
                 _logger.Log(LogLevel.ERROR, ex.Message + ex.StackTrace);
+                throw;
             }
 
             return trans;
@@ -269,19 +273,25 @@ namespace WelsaLin.EasyUploader.Database
 
         public void SaveAuctions(IList<Auction> auctions)
         {
-            connect("SaveAuctions");
-            foreach (Auction auction in auctions)
+            try
             {
-                var query = "UPDATE AUKCJE " +
-                            "SET LICZBA = @liczba WHERE ID = @id";
+                connect("SaveAuctions");
+                foreach (Auction auction in auctions)
+                {
+                    var query = "UPDATE AUKCJE " +
+                                "SET LICZBA = @liczba WHERE ID = @id";
 
-                var updateCommand = (FbCommand)_connection.CreateCommand();
-                updateCommand.CommandText = query;
-                updateCommand.Parameters.AddWithValue("@liczba", auction.LICZBA);
-                updateCommand.Parameters.AddWithValue("@id", auction.ID);
-                updateCommand.ExecuteNonQuery();
+                    var updateCommand = (FbCommand)_connection.CreateCommand();
+                    updateCommand.CommandText = query;
+                    updateCommand.Parameters.AddWithValue("@liczba", auction.LICZBA);
+                    updateCommand.Parameters.AddWithValue("@id", auction.ID);
+                    updateCommand.ExecuteNonQuery();
+                }
             }
-            disconnect("SaveAuctions");
+            finally
+            {
+                disconnect("SaveAuctions");
+            }
         }
         public IList<TRANSAKCJA> getTransactions(int sectionId)
         {
@@ -333,24 +343,36 @@ namespace WelsaLin.EasyUploader.Database
 
         public void SaveUWAGI(int transactionId, string uwagi)
         {
-            connect("SaveUWAGI");
-            var updateCommand = (FbCommand)_connection.CreateCommand();
-            updateCommand.CommandText = "UPDATE OR INSERT INTO TRANS_WIADOM (ID_TRANS, UWAGI) VALUES (@id, @uwagi) MATCHING (ID_TRANS)";
-            updateCommand.Parameters.AddWithValue("@id", transactionId);
-            updateCommand.Parameters.AddWithValue("@uwagi", uwagi);
-            updateCommand.ExecuteNonQuery();
-            disconnect("SaveUWAGI");
+            try
+            {
+                connect("SaveUWAGI");
+                var updateCommand = (FbCommand)_connection.CreateCommand();
+                updateCommand.CommandText = "UPDATE OR INSERT INTO TRANS_WIADOM (ID_TRANS, UWAGI) VALUES (@id, @uwagi) MATCHING (ID_TRANS)";
+                updateCommand.Parameters.AddWithValue("@id", transactionId);
+                updateCommand.Parameters.AddWithValue("@uwagi", uwagi);
+                updateCommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                disconnect("SaveUWAGI");
+            }
         }
 
         public void MoveTransaction(int transactionId, int sectionId)
         {
-            connect("MoveTransaction");
-            var updateCommand = (FbCommand)_connection.CreateCommand();
-            updateCommand.CommandText = "UPDATE TRANSAKCJE SET ID_SEKCJA = @section WHERE ID = @id";
-            updateCommand.Parameters.AddWithValue("@section", sectionId);
-            updateCommand.Parameters.AddWithValue("@id", transactionId);
-            updateCommand.ExecuteNonQuery();
-            disconnect("MoveTransaction");
+            try
+            {
+                connect("MoveTransaction");
+                var updateCommand = (FbCommand)_connection.CreateCommand();
+                updateCommand.CommandText = "UPDATE TRANSAKCJE SET ID_SEKCJA = @section WHERE ID = @id";
+                updateCommand.Parameters.AddWithValue("@section", sectionId);
+                updateCommand.Parameters.AddWithValue("@id", transactionId);
+                updateCommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                disconnect("MoveTransaction");
+            }
         }
 
         #region Connection

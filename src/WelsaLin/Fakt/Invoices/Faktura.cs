@@ -71,7 +71,7 @@ namespace WelsaLin.Fakt.Invoices
 
         public string GetKontrahent2()
         {
-            if (_kontrahent.Length < 50)
+            if (_kontrahent == null || _kontrahent.Length < 50)
                 return "";
             else
                 return _kontrahent.Substring(50);
@@ -84,7 +84,7 @@ namespace WelsaLin.Fakt.Invoices
 
         public string GetKontrahentAdres2()
         {
-            if (_kontrahentAdres.Length < 50)
+            if (_kontrahentAdres == null || _kontrahentAdres.Length < 50)
                 return "";
             else
                 return _kontrahentAdres.Substring(50);
@@ -334,7 +334,7 @@ namespace WelsaLin.Fakt.Invoices
 
         private string parseStringLimit(string str, int limit)
         {
-            if (str.Length > limit)
+            if (str != null && str.Length > limit)
                 return str.Substring(0, limit);
             else
                 return str;

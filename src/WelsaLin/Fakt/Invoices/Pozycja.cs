@@ -77,7 +77,7 @@ namespace WelsaLin.Fakt.Invoices
 
         public string GetTowar2()
         {
-            if (this._towar.Length > 50)
+            if (this._towar != null && this._towar.Length > 50)
                 return this.parseStringLimit(_towar.Substring(50), 50);
             else
                 return "";
@@ -85,7 +85,7 @@ namespace WelsaLin.Fakt.Invoices
 
         public string GetTowar3()
         {
-            if (this._towar.Length > 100)
+            if (this._towar != null && this._towar.Length > 100)
                 return this.parseStringLimit(_towar.Substring(100), 50);
             else
                 return "";
@@ -237,7 +237,7 @@ namespace WelsaLin.Fakt.Invoices
         }
         private string parseStringLimit(string str, int limit)
         {
-            if (str.Length > limit)
+            if (str != null && str.Length > limit)
                 return str.Substring(0, limit);
             else
                 return str;
