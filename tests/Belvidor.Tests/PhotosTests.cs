@@ -82,6 +82,30 @@ namespace Belvidor.Tests
         }
 
         [Fact]
+        public void AtMost200PhotosAreListedAndTheLimitIsToldOnlyWhenSomeAreLeftOut()
+        {
+            string source = Folder();
+            using (Bitmap photo = Filled(4, 3, Color.Gray))
+            {
+                for (int i = 1; i <= 200; i++)
+                {
+                    photo.Save(Path.Combine(source, i.ToString("000") + ".png"), ImageFormat.Png);
+                }
+                var form = new PhotosMark();
+                form.Show();
+                ListView list = Ui.Get<ListView>(form, "SourceImageListView");
+
+                Assert.Empty(ChooseFolder(form, "SourceFolderButton_Click", source));
+                Assert.Equal(200, list.Items.Count);
+
+                photo.Save(Path.Combine(source, "201.png"), ImageFormat.Png);
+                Assert.Equal(new[] { "Osiągnięto limit zdjęć (200 zdjęć)" }, ChooseFolder(form, "SourceFolderButton_Click", source));
+                Assert.Equal(200, list.Items.Count);
+            }
+            Directory.Delete(source, true);
+        }
+
+        [Fact]
         public void CancelledFolderDialogsKeepTheChosenFolders()
         {
             string destination = Folder();

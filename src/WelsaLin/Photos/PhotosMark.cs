@@ -122,13 +122,16 @@ namespace WelsaLin.Photos
             SourceImageListView.Clear();
             foreach (var imagePath in imagesPathList)
             {
-                imgList.Images.Add("itemImageKey" + i, Image.FromFile(imagePath));
+                using (Image image = Image.FromFile(imagePath))
+                {
+                    imgList.Images.Add("itemImageKey" + i, new Bitmap(image, imgList.ImageSize));
+                }
 
                 SourceImageListView.Items.Add(imagePath).ImageKey = "itemImageKey" + i;
 
                 SourceImageListView.LargeImageList = imgList;
                 i++;
-                if(i > limit) {
+                if(i >= limit && i < imagesPathList.Count) {
                     MessageBox.Show("Osiągnięto limit zdjęć (" + limit +" zdjęć)", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
                 }
